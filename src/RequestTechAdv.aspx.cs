@@ -59,7 +59,7 @@ public partial class PaymentGateway_RequestTechAdv : FT.BasePageUI
     {
         if (string.IsNullOrEmpty(strValue))
         {
-            return strValue;
+            throw new ArgumentException("No target url");
         }
 
         Uri targetUri;
