@@ -46,7 +46,7 @@ public partial class PaymentGateway_RequestTechAdv : FT.BasePageUI
             this.txtudf2.Value = this.GetQueryStringParamValue(Convert.ToString(Request.QueryString["txtudf2"]));
             this.txtudf3.Value = this.GetQueryStringParamValue(Convert.ToString(Request.QueryString["txtudf3"]));
             this.checksum.Value = this.GetQueryStringParamValue(Convert.ToString(Request.QueryString["checksum"]));
-            this.strURL = this.GetTargetUrl(Convert.ToString(Request.QueryString["url"]).Trim());
+            this.strURL = this.GetTargetUrl(Convert.ToString(Request.QueryString["url"] ?? string.Empty).Trim());
         }
         catch (Exception xe)
         {
